@@ -2668,7 +2668,7 @@ namespace Elmetro.Di.Agent
 
                     if (intPos != -1)
                     {
-                        searchToken = searchToken.Substring(intPos, 20).Substring(12, 8);
+                        searchToken = searchToken.Substring(intPos, 22).Substring(14, 8);
 
                         if (EncryptionUtil.DecryptStringFromBytes(ykiho) != searchToken)
                         {

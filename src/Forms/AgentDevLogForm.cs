@@ -2,7 +2,6 @@ using log4net;
 using Newtonsoft.Json;
 using Elmetro.Di.Api.Util;
 using Elmetro.Di.Agent.Control;
-using Elmetro.Di.Agent.Service.CollectServer;
 using Elmetro.Di.Agent.Util;
 using System;
 using System.Collections.Generic;
@@ -20,7 +19,7 @@ namespace Elmetro.Di.Agent.Forms
     {
         private IContainer components;
         private Panel pnLogList;
-        private Elmetro.Di.Agent.Control.TextBox txtMsg;
+        private Elmetro.Di.Agent.Forms.TextBox txtMsg;
         private Label lblTotCount;
         private ComboBox cbmRecordCountPerPage;
         private Label of;
@@ -350,7 +349,7 @@ namespace Elmetro.Di.Agent.Forms
             dtpToDate = new System.Windows.Forms.DateTimePicker();
             dtpFrDate = new System.Windows.Forms.DateTimePicker();
             grdLog = new System.Windows.Forms.DataGridView();
-            txtMsg = new Elmetro.Di.Agent.Control.TextBox();
+            txtMsg = new Elmetro.Di.Agent.Forms.TextBox();
             lblTotCount = new System.Windows.Forms.Label();
             cbmRecordCountPerPage = new System.Windows.Forms.ComboBox();
             of = new System.Windows.Forms.Label();

@@ -34,7 +34,7 @@ namespace Elmetro.Di.Agent.Forms
             this.dtpToDateNotice = new System.Windows.Forms.DateTimePicker();
             this.dtpFrDateNotice = new System.Windows.Forms.DateTimePicker();
             this.lblTotCountNotice = new System.Windows.Forms.Label();
-            this.textBox2 = new Elmetro.Di.Agent.Control.TextBox();
+            this.textBox2 = new Elmetro.Di.Agent.Forms.TextBox();
             this.label11 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
             this.btnSaveNotice = new System.Windows.Forms.Button();
@@ -138,7 +138,7 @@ namespace Elmetro.Di.Agent.Forms
             this.textBox2.WateMarkText = "";
             this.textBox2.WaterMarkColor = System.Drawing.SystemColors.ControlText;
             this.textBox2.WaterMarkFont = new System.Drawing.Font("맑은 고딕", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(129)));
-            this.textBox2.TextBoxKeyDown += new Elmetro.Di.Agent.Control.TextBoxKeyDownDelegate(this.textBox2_TextBoxKeyDown);
+            this.textBox2.TextBoxKeyDown += new Elmetro.Di.Agent.Forms.TextBoxKeyDownDelegate(this.textBox2_TextBoxKeyDown);
             this.textBox2.KeyPress += new System.Windows.Forms.KeyPressEventHandler(this.textBox2_KeyPress);
             // 
             // label11
@@ -456,7 +456,7 @@ namespace Elmetro.Di.Agent.Forms
         private System.Windows.Forms.Button btnFirstNotice;
         private System.Windows.Forms.Label label11;
         private System.Windows.Forms.DataGridView grdNotice;
-        private Elmetro.Di.Agent.Control.TextBox textBox2;
+        private Elmetro.Di.Agent.Forms.TextBox textBox2;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.Button btnSaveNotice;
         private System.Windows.Forms.DateTimePicker dtpFrDateNotice;

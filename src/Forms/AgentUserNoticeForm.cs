@@ -1,7 +1,6 @@
 using Elmetro.Di.Agent.Control;
 using Elmetro.Di.Agent.Properties;
 using Elmetro.Di.Agent.Util;
-using Elmetro.Di.Api.Data;
 using Elmetro.Di.Api.Util;
 using log4net;
 using log4net.Appender;

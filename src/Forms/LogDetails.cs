@@ -4,7 +4,6 @@
  */
 using System;
 using System.Windows.Forms;
-using Elmetro.Di.Api;
 
 namespace Elmetro.Di.Agent.Forms
 {

@@ -18,11 +18,7 @@ using System.Net.Sockets;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Elmetro.Di.Agent.Forms.UserControls;
-using Elmetro.Di.Api.Service;
-using Elmetro.Di.Api.Service.Request;
 using Elmetro.Di.Api.Util;
-using Entity = Elmetro.Di.Agent.Entity;
-using Elmetro.Di.Api.Entity;
 using Elmetro.Di.Agent.Control;
 using Newtonsoft.Json;
 

@@ -3,7 +3,6 @@
  * ServerData payload. ServerData carries a server type and message, both starting as empty
  * strings, and binds them by name to the JSON keys ServerType and ServerMsg.
  */
-using Elmetro.Di.Api.Entity;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

@@ -116,7 +116,7 @@ namespace Elmetro.Di.Agent.Forms
 			if (this.Parent == null || this.Parent.GetType() != typeof(Panel))
 				return;
 
-			foreach (Control child in (this.Parent as Panel).Controls)
+			foreach (System.Windows.Forms.Control child in (this.Parent as Panel).Controls)
 			{
 				// Siblings are matched by Name, so a tab whose Name equals this one's is not
 				// unchecked. This method never checks the current tab itself.
