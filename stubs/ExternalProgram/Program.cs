@@ -1,10 +1,11 @@
 // Stand-in for the outside programs the ELMETRO e-Form Agent starts from its folder
-// (ElmetroBroker.exe, ElmetroAgentUpdate.exe, Elmetro.Di.FileUpload.exe).
-// It only shows a small window saying which program it stands in for, named after
-// its own file name; the user closes it.
+// (ElmetroBroker.exe, ElmetroAgentUpdate.exe, Elmetro.Di.FileUpload.exe). Copied as the
+// updater, and shown by launcher.c as the broker and the uploader (their name as the first
+// argument). It only shows a small window saying which program it stands in for; the user closes it.
 using System;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace ExternalProgram
@@ -14,9 +15,15 @@ namespace ExternalProgram
         [STAThread]
         static void Main(string[] args)
         {
-            // The running exe's own file name (under Mono the process's main module is mono itself,
-            // so the assembly's location is used, which is the same file on Windows).
-            string name = Path.GetFileNameWithoutExtension(typeof(Program).Assembly.Location);
+            // Started as the updater: its own file name (a program started as "folder\Name.exe"
+            // under Mono keeps the backslash in its location).
+            string location = typeof(Program).Assembly.Location;
+            string name = Path.GetFileNameWithoutExtension(location.Substring(location.LastIndexOfAny(new[] { '/', '\\' }) + 1));
+            if (name == "ExternalProgram")
+            {
+                name = args[0];
+                args = args.Skip(1).ToArray();
+            }
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
