@@ -159,7 +159,7 @@ namespace Elmetro.Di.Agent.Forms
             {
                 int target;
                 
-                if (ykiho.Length == 8 && Int32.TryParse(txtYkiho.Text, out target))
+                if (ykiho.Length == 8 && Int32.TryParse(txtYkiho.Text, System.Globalization.NumberStyles.None, null, out target))
                 {
                     DocService serv = new DocService();
 
