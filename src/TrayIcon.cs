@@ -122,6 +122,11 @@ namespace Elmetro.Di.Agent
         string maxLogid = string.Empty;
 
         /// <summary>
+        /// 에러 로그 알림 조회 잠금
+        /// </summary>
+        private readonly object logAlramLock = new object();
+
+        /// <summary>
         /// 공지사항 조회 인터벌
         /// </summary>
         int _interval = 3600000;
@@ -449,7 +454,18 @@ namespace Elmetro.Di.Agent
         {
             Thread thr = new Thread(new ThreadStart(() =>
             {
-                string sRtn = ErrorLogPopupSelect();
+                string sRtn;
+                try
+                {
+                    lock (logAlramLock) // 변경 알림이 겹쳐도 같은 로그는 한 번만 알림
+                    {
+                        sRtn = ErrorLogPopupSelect();
+                    }
+                }
+                catch (SQLiteException)
+                {
+                    return; // DB가 쓰는 중이면 다음 변경 때 다시 조회
+                }
 
                 if (sRtn != string.Empty)
                 {

@@ -12,13 +12,16 @@ namespace Elmetro.Di.Agent.Tests
 {
     public class UpdateTests
     {
-        // Writes a setting into the config file the agent reads, as its settings screen would.
-        public static void Set(string key, string value)
+        // Writes settings into the config file the agent reads, as its settings screen would.
+        public static void Set(string value, params string[] keys)
         {
             string file = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile;
             XmlDocument doc = new XmlDocument();
             doc.Load(file);
-            ((XmlElement)doc.SelectSingleNode("//appSettings/add[@key='" + key + "']")).SetAttribute("value", value);
+            foreach (string key in keys)
+            {
+                ((XmlElement)doc.SelectSingleNode("//appSettings/add[@key='" + key + "']")).SetAttribute("value", value);
+            }
             doc.Save(file);
             ConfigurationManager.RefreshSection("appSettings");
         }
@@ -35,7 +38,7 @@ namespace Elmetro.Di.Agent.Tests
         public void StartWithAnOlderUpdaterDownloadsAndRunsIt()
         {
             if (!Host.InChild) { Host.Run(this); return; }
-            Set("Elmetro.Ef.Agent.Update", "0.9.0.001");
+            Set("0.9.0.001", "Elmetro.Ef.Agent.Update");
             string updater = Path.Combine(Application.StartupPath, "ElmetroAgentUpdate.exe");
             File.WriteAllText(updater, "old updater");
             // Mono: WebClient.DownloadFileAsync never ends while the thread that started it spins on IsBusy
