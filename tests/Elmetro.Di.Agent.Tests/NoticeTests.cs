@@ -79,11 +79,6 @@ namespace Elmetro.Di.Agent.Tests
             return condition();
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
         private static T Open<T>() where T : Form
         {
             try
@@ -99,7 +94,7 @@ namespace Elmetro.Di.Agent.Tests
         // The screen MainForm shows in its tab panel.
         private static WinControl Tab(MainForm main)
         {
-            return Field<Panel>(main, "pnForm").Controls.Cast<WinControl>().FirstOrDefault();
+            return TrayTests.Field<Panel>(main, "pnForm").Controls.Cast<WinControl>().FirstOrDefault();
         }
 
         private static string Rows(string where)
@@ -118,8 +113,8 @@ namespace Elmetro.Di.Agent.Tests
             Assert.True(Wait(() => Text(screen, "lblTotCountNotice") != ""));
             Ui(() =>
             {
-                Field<DateTimePicker>(screen, "dtpFrDateNotice").Value = new DateTime(2026, 11, 1);
-                Field<DateTimePicker>(screen, "dtpToDateNotice").Value = new DateTime(2026, 12, 31);
+                TrayTests.Field<DateTimePicker>(screen, "dtpFrDateNotice").Value = new DateTime(2026, 11, 1);
+                TrayTests.Field<DateTimePicker>(screen, "dtpToDateNotice").Value = new DateTime(2026, 12, 31);
             });
             return screen;
         }
@@ -127,18 +122,18 @@ namespace Elmetro.Di.Agent.Tests
         // Clicks a button of a list screen and waits until its search has filled the list.
         private static void Click(Form screen, string button)
         {
-            Ui(() => Field<Button>(screen, button).PerformClick());
-            Assert.True(Wait(() => Ui(() => Field<Panel>(screen, "pnNoticeList").Enabled)));
+            Ui(() => TrayTests.Field<Button>(screen, button).PerformClick());
+            Assert.True(Wait(() => Ui(() => TrayTests.Field<Panel>(screen, "pnNoticeList").Enabled)));
         }
 
         private static string Text(Form screen, string control)
         {
-            return Ui(() => Field<WinControl>(screen, control).Text);
+            return Ui(() => TrayTests.Field<WinControl>(screen, control).Text);
         }
 
         private static object[] Column(Form screen, string column)
         {
-            return Ui(() => Field<DataGridView>(screen, "grdNotice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray());
+            return Ui(() => TrayTests.Field<DataGridView>(screen, "grdNotice").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value).ToArray());
         }
 
         // Double-clicks a row; answers the detail window's texts and link.
@@ -146,7 +141,7 @@ namespace Elmetro.Di.Agent.Tests
         {
             return Ui(() =>
             {
-                DataGridView grid = Field<DataGridView>(screen, "grdNotice");
+                DataGridView grid = TrayTests.Field<DataGridView>(screen, "grdNotice");
                 grid.CurrentCell = grid[1, row];
                 screen.GetType().GetMethod("GrdNotice_CellMouseDoubleClick", BindingFlags.Instance | BindingFlags.NonPublic)
                     .Invoke(screen, new object[] { grid, new DataGridViewCellMouseEventArgs(1, row, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)) });
@@ -272,7 +267,7 @@ namespace Elmetro.Di.Agent.Tests
                     + "(REQ_DATA_NO, NTFC_TY_SYM, ESS_PARA_DTL_TXT, SHW_PARA_DTL_TXT, CRD_DT, SERVER_TYPE) select 2000000000 + i, '04', 'old', 'old', '2026-11-01', 'Ope' from n");
                 StartTests.Scalar("delete from TBIEF101 where REQ_DATA_NO = '4000000003'");
 
-                Ui(() => Field<ComboBox>(screen, "cbmRecordCountPerPageNotice").SelectedIndex = 0); // 100 a page
+                Ui(() => TrayTests.Field<ComboBox>(screen, "cbmRecordCountPerPageNotice").SelectedIndex = 0); // 100 a page
                 Click(screen, "btnNotice");
                 Assert.Equal("총124건 중 100건 조회", Text(screen, "lblTotCountNotice"));
                 Click(screen, "btnNextNotice");
@@ -280,8 +275,8 @@ namespace Elmetro.Di.Agent.Tests
 
                 Ui(() =>
                 {
-                    Field<ComboBox>(screen, "cboNotice").SelectedIndex = 1; // 04 only
-                    Field<DateTimePicker>(screen, "dtpFrDateNotice").Value = new DateTime(2026, 12, 1);
+                    TrayTests.Field<ComboBox>(screen, "cboNotice").SelectedIndex = 1; // 04 only
+                    TrayTests.Field<DateTimePicker>(screen, "dtpFrDateNotice").Value = new DateTime(2026, 12, 1);
                 });
                 Click(screen, "btnFirstNotice");
                 Assert.Equal(new object[] { "4000000003", "4000000002", "4000000001" }, Column(screen, "REQ_DATA_NO"));
@@ -327,7 +322,7 @@ namespace Elmetro.Di.Agent.Tests
 
                 Click(screen, "btnNotice");
                 Assert.Equal(new object[] { "", "평가", "심사보완(자보)", "심사보완" }, Column(screen, "FOM_REF_BIZ_TP_CD"));
-                Ui(() => Field<ComboBox>(screen, "cboNotice").SelectedItem = "심사보완");
+                Ui(() => TrayTests.Field<ComboBox>(screen, "cboNotice").SelectedItem = "심사보완");
                 Click(screen, "btnNotice");
                 Assert.Equal(new object[] { "1000000001" }, Column(screen, "REQ_DATA_NO"));
 
@@ -340,11 +335,11 @@ namespace Elmetro.Di.Agent.Tests
                 Assert.Empty(Column(screen, "REQ_DATA_NO"));
                 Assert.Equal(0L, StartTests.Scalar("select count(*) from TBIEF101 where REQ_DATA_NO = '1000000001'"));
 
-                Ui(() => Field<Button>(screen, "btnAlm").PerformClick());
+                Ui(() => TrayTests.Field<Button>(screen, "btnAlm").PerformClick());
                 Assert.Contains("심사(심사보완) 미연계 자료", Host.Seen.Last());
                 UpdateTests.Set("N", "Doc.TypeSupplement", "Doc.TypeSupplementTA", "Doc.TypeAssessment");
                 UpdateTests.Set("Y", "Doc.TypeMedicalfee");
-                Ui(() => Field<Button>(screen, "btnAlm").PerformClick());
+                Ui(() => TrayTests.Field<Button>(screen, "btnAlm").PerformClick());
                 Assert.Contains("미연계건이 없습니다.", Host.Seen.Last());
             }
         }
