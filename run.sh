@@ -16,4 +16,9 @@ mkdir -p "$app/C:/Temp/ELMETRO"
 server=$!
 trap 'kill $server' EXIT
 sleep 1
-cd "$app" && mono belrinex.exe
+cd "$app"
+dir=$PWD
+mono belrinex.exe || true
+# 재시작 starts a new agent from this folder and ends the old one: keep the server while any agent started here runs.
+running() { for p in $(pgrep -f 'belrinex\.exe'); do [ "$(readlink /proc/$p/cwd)" = "$dir" ] && return 0; done; return 1; }
+while running; do sleep 1; done
