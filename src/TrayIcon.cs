@@ -968,6 +968,7 @@ namespace Elmetro.Di.Agent
                     !confTstIP.Equals(sConfTstIP) ||
                     !confTstPort.Equals(sConfTstPort) ||
                     !confNoticeRcv.Equals(sConfNoticeRcv) ||
+                    !confSSOYn.Equals(sConfSSOYn) ||
                     !confLogPop.Equals(sConfLogPop) ||
                     !confTypeAll.Equals(sConfTypeAll) ||
                     !confTypeSq1Rvd.Equals(sConfTypeSq1Rvd) ||
@@ -983,6 +984,7 @@ namespace Elmetro.Di.Agent
                     !confTypeNdrgAsm.Equals(sConfTypeNdrgAsm) ||
                     !confYkiho.Equals(sConfYkiho) ||
                     !confReStErr.Equals(sConfReStErr) ||
+                    !confReStrtToken.Equals(sConfReStToken) ||
                     !confWriteLogLevel.Equals(sConfWriteLogLevel)
                     )
                 {
@@ -2052,7 +2054,7 @@ namespace Elmetro.Di.Agent
                 // 인증서 오류가 없는 경우에만 신뢰
                 ServicePointManager.ServerCertificateValidationCallback = (object sender, X509Certificate certificate, X509Chain chain, SslPolicyErrors sslPolicyErrors) => sslPolicyErrors == SslPolicyErrors.None;
                 File.Delete("ElmetroAgentUpdate.exe");
-                client.DownloadFileAsync(new Uri(reqUrl), savedFilePath);
+                client.DownloadFile(new Uri(reqUrl), savedFilePath); // 실패하면 WebException
 
                 do
                 {

@@ -69,8 +69,8 @@ namespace Elmetro.Di.Agent.Control
                 ServiceManager = new ServiceManager();
 
                 Regex rg = new Regex(@"[0-9]{4,5}");
-                string portNum = rg.Match(confServiceUrl).Value;
-                if(!IsTcpPortAvailable(Convert.ToInt32(portNum)))
+                string portNum = rg.Match(confServiceUrl ?? string.Empty).Value;
+                if(!int.TryParse(portNum, out int port) || !IsTcpPortAvailable(port))
                 {
                     for (int i = 3333; i < MAX_PORT_NUM; i++)
                     {
@@ -740,7 +740,7 @@ namespace Elmetro.Di.Agent.Control
             }
             catch
             {
-                SetValueBySectionNameAndKey("appSettings", "DynamicServer.Brk.Port", "");
+                SetValueBySectionNameAndKey("appSettings", "DynamicServer.Tst.Port", "");
             }
 
             try

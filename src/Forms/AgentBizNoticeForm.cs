@@ -55,6 +55,9 @@ namespace Elmetro.Di.Agent.Forms
 
         private string insupTpCd = "";
 
+        //헤더 체크박스
+        private CheckBox headerCheckBox;
+
         public AgentBizNoticeForm()
         {
             this.InitializeComponent();
@@ -113,11 +116,16 @@ namespace Elmetro.Di.Agent.Forms
 
         private void backgroundWorker_Search_DoWork(object sender, DoWorkEventArgs e)
         {
+            resultTable = null;
             if (SYS.BrokerUse == false && (PublicTokenService._tokenLoginStatus == false))
             {
                 resultTable = null;
-                MessageBox.Show(new Form { TopMost = true }, "먼저 로그인 후 이용해주시기 바랍니다. ", "ELMETRO e-Form Agent");
-                Application.Run(new AgentLoginForm(_common));
+                // 로그인 창은 화면 스레드에서 띄우고 닫힐 때까지 기다린다.
+                this.Invoke(new Action(() =>
+                {
+                    MessageBox.Show(new Form { TopMost = true }, "먼저 로그인 후 이용해주시기 바랍니다. ", "ELMETRO e-Form Agent");
+                    new AgentLoginForm(_common).ShowDialog();
+                }));
             }
 
             if (SYS.BrokerUse == false && PublicTokenService._tokenLoginStatus == false)
@@ -150,6 +158,12 @@ namespace Elmetro.Di.Agent.Forms
         private void backgroundWorker_Search_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             this.pnNoticeList.Enabled = true;
+
+            if (e.Error != null)
+            {
+                resultTable = null;
+                MessageBox.Show(new Form { TopMost = true }, e.Error.Message, "ELMETRO e-Form Agent");
+            }
 
             if (resultTable != null && resultTable.Rows.Count > 0)
             {
@@ -377,7 +391,7 @@ namespace Elmetro.Di.Agent.Forms
             frmLogDetails.StartPosition = FormStartPosition.CenterScreen;
             frmLogDetails.Show();
 
-            int selectedIndex = Convert.ToInt32(grdNotice.SelectedCells[0].RowIndex.ToString());
+            int selectedIndex = e.RowIndex;
             grdNotice[0, selectedIndex].Value = true;
 
             SaveSingleNotice(sender, e.RowIndex);
@@ -478,6 +492,12 @@ namespace Elmetro.Di.Agent.Forms
             if ((e.ColumnIndex == 0) && e.RowIndex == -1)
             {
                 e.PaintBackground(e.ClipBounds, false);
+                if (headerCheckBox != null)
+                {
+                    // 체크박스는 처음 그릴 때 한 번만 추가.
+                    e.Handled = true;
+                    return;
+                }
                 Point pt = e.ClipBounds.Location;
                 int chkWidth = 15;
                 int chkHeight = 15;
@@ -491,6 +511,7 @@ namespace Elmetro.Di.Agent.Forms
                 cb.Location = pt;
                 cb.CheckedChanged += gbSheetListCheckBox_CheckedChanged;
                 ((DataGridView)sender).Controls.Add(cb);
+                headerCheckBox = cb;
                 e.Handled = true;
             }
         }
@@ -543,7 +564,7 @@ namespace Elmetro.Di.Agent.Forms
         {
             if (e.ColumnIndex != 0 || e.RowIndex < 0)
                 return;
-            int selectedIndex = Convert.ToInt32(grdNotice.SelectedCells[0].RowIndex.ToString());
+            int selectedIndex = e.RowIndex;
             if (!Convert.ToBoolean(grdNotice[0, selectedIndex].Value))
             {
                 grdNotice[0, selectedIndex].Value = true;
@@ -636,6 +657,11 @@ namespace Elmetro.Di.Agent.Forms
         /// </returns>
         private void btnBeforeNotice_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(this.frstNumNotice.Text, out _))
+            {
+                this.NoticeSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if ((int.Parse(this.frstNumNotice.Text) - 1) < 1)
             {
                 this.frstNumNotice.Text = "1";
@@ -661,6 +687,11 @@ namespace Elmetro.Di.Agent.Forms
         /// </returns>
         private void btnNextNotice_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(this.frstNumNotice.Text, out _))
+            {
+                this.NoticeSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if ((int.Parse(this.frstNumNotice.Text) + 1) > int.Parse(this.lastNumNotice.Text))
             {
                 this.frstNumNotice.Text = this.lastNumNotice.Text;

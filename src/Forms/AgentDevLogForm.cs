@@ -268,6 +268,11 @@ namespace Elmetro.Di.Agent.Forms
 
         private void btnBefore_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(frstNum.Text, out _))
+            {
+                LogSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if (int.Parse(frstNum.Text) - 1 < 1)
             {
                 frstNum.Text = "1";
@@ -281,6 +286,11 @@ namespace Elmetro.Di.Agent.Forms
 
         private void btnNext_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(frstNum.Text, out _))
+            {
+                LogSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if (int.Parse(frstNum.Text) + 1 > int.Parse(lastNum.Text))
             {
                 frstNum.Text = lastNum.Text;

@@ -14,6 +14,7 @@ namespace Elmetro.Di.Agent.Forms
     public partial class AgentFileUploadForm : CommonForm
     {
         private static FileUpListUtil _fulUtil = new FileUpListUtil();
+        private CheckBox cbHeaderFileUpload; // 파일 전송목록 헤더 체크박스
 
         /// <summary>
         /// 디폴트
@@ -240,6 +241,11 @@ namespace Elmetro.Di.Agent.Forms
         /// <param name="e"></param>
         private void btnBeforeFileUpload_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(frstNumFileUpload.Text, out _))
+            {
+                this.FileUploadSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if (int.Parse(frstNumFileUpload.Text) - 1 < 1)
             {
                 frstNumFileUpload.Text = "1";
@@ -258,6 +264,11 @@ namespace Elmetro.Di.Agent.Forms
         /// <param name="e"></param>
         private void btnNextFileUpload_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(frstNumFileUpload.Text, out _))
+            {
+                this.FileUploadSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if (int.Parse(frstNumFileUpload.Text) + 1 > int.Parse(lastNumFileUpload.Text))
             {
                 frstNumFileUpload.Text = lastNumFileUpload.Text;
@@ -285,6 +296,13 @@ namespace Elmetro.Di.Agent.Forms
             {
                 return;
             }
+            if (this.cbHeaderFileUpload != null)
+            {
+                // 체크박스는 처음 그릴 때 한 번만 추가.
+                e.PaintBackground(e.ClipBounds, false);
+                e.Handled = true;
+                return;
+            }
             var clipBoundsLocation = e.ClipBounds.Location;
 
             // CheckBox에 사용할 객체 생성.
@@ -309,6 +327,7 @@ namespace Elmetro.Di.Agent.Forms
 
             // DataGirdView에 컨트롤을 추가.
             ((DataGridView)sender).Controls.Add(cbHeader);
+            this.cbHeaderFileUpload = cbHeader;
             e.Handled = true;
         }
         #endregion

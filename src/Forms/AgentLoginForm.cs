@@ -80,6 +80,14 @@ namespace Elmetro.Di.Agent.Forms
             this.btnLogin.Text = "인증서로그인";
         }
 
+        /* 닫힌 창은 로그인/로그아웃 이벤트에서 뺀다 */
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            PublicTokenService.TokenLoginSuccess -= Login_Success;
+            PublicTokenService.TokenLogoutSuccess -= Logout_Success;
+            base.OnFormClosed(e);
+        }
+
         /* App.Config XML 파일의 키 값 설정하기 */
         internal string SetValueBySectionNameAndKey(string sectionName, string key, string value)
         {

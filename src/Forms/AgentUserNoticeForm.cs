@@ -51,6 +51,7 @@ namespace Elmetro.Di.Agent.Forms
         private static string res_directory = Path.Combine(Application.StartupPath, "data");
         private static string strConn = "Data Source=" + res_directory + "\\fhira.db";
         private static string _servertype = ConfigurationManager.AppSettings["Server.Type"];
+        private System.Windows.Forms.CheckBox headerCheckBox; // 헤더 체크박스
         #endregion
 
         private void AgentUserNoticeForm_Load(object sender, EventArgs e)
@@ -104,6 +105,13 @@ namespace Elmetro.Di.Agent.Forms
         {
             //그리드리드 출력하기
             pnNoticeList.Enabled = true;
+
+            //조회 실패
+            if (e.Error != null)
+            {
+                resultTable = null;
+                MessageBox.Show(new Form { TopMost = true }, e.Error.Message, "ELMETRO e-Form Agent");
+            }
 
             //그리드뷰에 데이터 출력
             if (resultTable != null)
@@ -225,6 +233,7 @@ namespace Elmetro.Di.Agent.Forms
                 selectindex = "03";
             }
 
+            totCnt = 0;
             pnNoticeList.Enabled = false;
             backgroundWorker_Search.RunWorkerAsync();
 
@@ -319,7 +328,7 @@ namespace Elmetro.Di.Agent.Forms
 
             //체크박스 체크 
 
-            var _dataCellRowindex = Convert.ToInt32(grdNotice.SelectedCells[0].RowIndex.ToString());
+            var _dataCellRowindex = e.RowIndex;
             grdNotice[0, _dataCellRowindex].Value = true;
 
             //확인버튼이면 바로 저장
@@ -453,6 +462,12 @@ namespace Elmetro.Di.Agent.Forms
             if (e.ColumnIndex == 0 && e.RowIndex == -1)
             {
                 e.PaintBackground(e.ClipBounds, false);
+                if (headerCheckBox != null)
+                {
+                    // 체크박스는 처음 그릴 때 한 번만 추가.
+                    e.Handled = true;
+                    return;
+                }
 
                 Point pt = e.ClipBounds.Location;
                 int chkWidth = 15;
@@ -467,6 +482,7 @@ namespace Elmetro.Di.Agent.Forms
                 checkBox.Location = pt;
                 checkBox.CheckedChanged += new EventHandler(gbSheetListCheckBox_CheckedChanged);
                 ((DataGridView)sender).Controls.Add(checkBox);
+                headerCheckBox = checkBox;
 
                 e.Handled = true;
             }
@@ -541,7 +557,7 @@ namespace Elmetro.Di.Agent.Forms
             }
 
             //체크박스 체크 
-            var _dataCellRowindex = Convert.ToInt32(grdNotice.SelectedCells[0].RowIndex.ToString());
+            var _dataCellRowindex = e.RowIndex;
 
             if (!Convert.ToBoolean(grdNotice[0, _dataCellRowindex].Value))
             {
@@ -633,6 +649,11 @@ namespace Elmetro.Di.Agent.Forms
 
         private void btnBeforeNotice_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(frstNumNotice.Text, out _))
+            {
+                NoticeSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if (int.Parse(frstNumNotice.Text) - 1 < 1)
             {
                 frstNumNotice.Text = "1";
@@ -647,6 +668,11 @@ namespace Elmetro.Di.Agent.Forms
 
         private void btnNextNotice_Click(object sender, EventArgs e)
         {
+            if (!int.TryParse(frstNumNotice.Text, out _))
+            {
+                NoticeSearch(); // 빈 값이나 숫자가 아닌 페이지 번호는 조회에서 안내
+                return;
+            }
             if (int.Parse(frstNumNotice.Text) + 1 > int.Parse(lastNumNotice.Text))
             {
                 frstNumNotice.Text = lastNumNotice.Text;

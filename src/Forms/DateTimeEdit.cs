@@ -3,7 +3,7 @@
  * is read with prompts and literals excluded, so it is empty until something is typed, and
  * WaterMarkToggel uses that to decide whether the watermark shows. While the watermark is up, the
  * input's fore colour equals its back colour so mask characters vanish behind it. OnLoad and
- * OnResize both reapply SetDefault, which returns to that watermark state.
+ * OnResize both reapply SetDefault, which returns to that watermark state while the input is empty.
  */
 using System;
 using System.Drawing;
@@ -263,13 +263,13 @@ namespace Elmetro.Di.Agent.Forms
 
             label.TextAlign = ContentAlignment.MiddleCenter;
 
-            // Applied regardless of current content; typed text becomes visible again when the
-            // next text change or label click runs WaterMarkToggel.
-            maskedTextBox.ForeColor = maskedTextBox.BackColor;
+            // Applied only to an empty input; typed or assigned text stays black, as WaterMarkToggel
+            // leaves it.
+            maskedTextBox.ForeColor = maskedTextBox.Text.Length <= 0 ? maskedTextBox.BackColor : Color.Black;
 
             label.BringToFront();
 
-            if (label.Text.Length <= 0)
+            if (label.Text.Length <= 0 || maskedTextBox.Text.Length > 0)
             {
                 label.Visible = false;
             }

@@ -186,9 +186,11 @@ namespace Elmetro.Di.Agent.Forms
 
                 if (!chkActive)
                 {
-                    // With logging off, this main form is closed and a message is shown over a new
-                    // topmost owner form so it appears above other windows; no tab is switched.
-                    Close();
+                    // With logging off, a main form that shows no screen yet (opened for the log) is
+                    // closed, and a message is shown over a new topmost owner form so it appears above
+                    // other windows; no tab is switched.
+                    if (this.pnForm.Controls.Count == 0)
+                        Close();
                     MessageBox.Show(new Form { TopMost = true }, "환경설정에서 [로그 사용]을 설정해야 합니다.");
                     return;
                 }

@@ -148,6 +148,7 @@ namespace Elmetro.Di.Agent.Forms
 
         protected override void OnLoad(EventArgs e)
         {
+            base.OnLoad(e);
             // SetButton must run before SetTextBox, because the text box width depends on whether
             // the button is visible.
             SetWaterMark();

@@ -46,13 +46,14 @@ namespace Elmetro.Di.Agent.Forms
 		/// </summary>
 		protected override void OnLoad(EventArgs e)
 		{
+			base.OnLoad(e);
 			// 텍스트 클릭하면 체크되게
 			this.label.Click += this.Label_Click;
 
 			this.label.AutoSize = false;
 			this.label.TextAlign = ContentAlignment.MiddleCenter;
 
-			this.shape.Visible = true;
+			this.shape.Visible = this.isChecked;
 			this.label.ForeColor = this.ForeColor;
 			this.label.BackColor = this.BackColor;
 			this.shape.BackColor = this.shapeColor;

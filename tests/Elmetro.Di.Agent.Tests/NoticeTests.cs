@@ -21,8 +21,7 @@ namespace Elmetro.Di.Agent.Tests
 
         // Starts the agent here or, for the list screens, as Program.Main does on a UI thread of its own,
         // driven through Ui; this thread waits unpumped. (Mono: BackgroundWorkers complete on the first UI
-        // thread; the lists' header check box, added at each paint, paints again, so DoEvents never ends
-        // there; UI threads pumping at once take each other's X events.) Then the start-up notice is closed.
+        // thread; UI threads pumping at once take each other's X events.) Then the start-up notice is closed.
         private static TrayIcon Start(bool onUiThread = false)
         {
             TrayIcon tray = null;
@@ -280,6 +279,13 @@ namespace Elmetro.Di.Agent.Tests
                 });
                 Click(screen, "btnFirstNotice");
                 Assert.Equal(new object[] { "4000000003", "4000000002", "4000000001" }, Column(screen, "REQ_DATA_NO"));
+                Ui(() => WindowTests.PagesAskForANumber(screen, "frstNumNotice", "btnBeforeNotice", "btnNextNotice"));
+                Assert.Equal(1, Ui(() => WindowTests.HeaderCheckBoxes(TrayTests.Field<DataGridView>(screen, "grdNotice"))));
+                Ui(() => TrayTests.Field<DateTimePicker>(screen, "dtpFrDateNotice").Value = new DateTime(2026, 12, 4));
+                Click(screen, "btnNotice"); // none of 04 after Dec. 3: the total is none too
+                Assert.Equal("총0건 중 0건 조회", Text(screen, "lblTotCountNotice"));
+                Ui(() => TrayTests.Field<DateTimePicker>(screen, "dtpFrDateNotice").Value = new DateTime(2026, 12, 1));
+                Click(screen, "btnNotice");
 
                 Assert.Contains("Agent `1.0.0.1` 배포 안내 새 Agent가 배포되었습니다.", DoubleClick(screen, 1));
                 Assert.Equal("Y", StartTests.Scalar("select READ_CHECK from TBIEF101 where REQ_DATA_NO = '4000000002'"));
@@ -297,13 +303,16 @@ namespace Elmetro.Di.Agent.Tests
             using (Host.Server())
             using (Host.Answer((form, text) => form is AgentNoticeForm ? DialogResult.Cancel : DialogResult.OK))
             {
-                TrayIcon tray = Start();
-                tray.ni.ContextMenuStrip.Items["mnuNotice"].PerformClick();
+                TrayIcon tray = Start(true);
+                Ui(() => tray.ni.ContextMenuStrip.Items["mnuNotice"].PerformClick());
                 AgentLoginForm login = null;
                 Assert.True(Wait(() => (login = Open<AgentLoginForm>()) != null));
+                WinControl screen = Tab(Open<MainForm>());
+                Assert.False((bool)screen.Invoke(new Func<bool>(() => login.InvokeRequired))); // on the list's UI thread, not its search's worker
                 login.BeginInvoke(new Action(login.Close));
+                Assert.True(Wait(() => Ui(() => TrayTests.Field<Panel>(screen, "pnNoticeList").Enabled)));
                 Assert.Contains("먼저 로그인 후 이용해주시기 바랍니다.", Host.Seen.Single());
-                Assert.IsType<AgentBizNoticeForm>(Tab(Open<MainForm>()));
+                Assert.IsType<AgentBizNoticeForm>(screen);
             }
         }
 
@@ -322,6 +331,15 @@ namespace Elmetro.Di.Agent.Tests
 
                 Click(screen, "btnNotice");
                 Assert.Equal(new object[] { "", "평가", "심사보완(자보)", "심사보완" }, Column(screen, "FOM_REF_BIZ_TP_CD"));
+                Ui(() => WindowTests.PagesAskForANumber(screen, "frstNumNotice", "btnBeforeNotice", "btnNextNotice"));
+                Assert.Equal(1, Ui(() => WindowTests.HeaderCheckBoxes(TrayTests.Field<DataGridView>(screen, "grdNotice"))));
+
+                // A search that fails shows its error and no rows of the last search.
+                StartTests.Scalar("alter table TBIEF101 rename to TBIEF101_OFF");
+                Click(screen, "btnNotice");
+                Assert.Equal("총0건 중 0건 조회", Text(screen, "lblTotCountNotice"));
+                Assert.Contains("no such table: TBIEF101", Host.Seen.Last());
+                StartTests.Scalar("alter table TBIEF101_OFF rename to TBIEF101");
                 Ui(() => TrayTests.Field<ComboBox>(screen, "cboNotice").SelectedItem = "심사보완");
                 Click(screen, "btnNotice");
                 Assert.Equal(new object[] { "1000000001" }, Column(screen, "REQ_DATA_NO"));

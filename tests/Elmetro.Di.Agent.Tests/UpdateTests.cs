@@ -41,9 +41,6 @@ namespace Elmetro.Di.Agent.Tests
             Set("0.9.0.001", "Elmetro.Ef.Agent.Update");
             string updater = Path.Combine(Application.StartupPath, "ElmetroAgentUpdate.exe");
             File.WriteAllText(updater, "old updater");
-            // Mono: WebClient.DownloadFileAsync never ends while the thread that started it spins on IsBusy
-            // under a WindowsFormsSynchronizationContext (on .NET it does); so none is installed here.
-            WindowsFormsSynchronizationContext.AutoInstall = false;
             using (Host.Server())
             using (Host.Answer((form, text) => DialogResult.Cancel))
             {
@@ -92,14 +89,22 @@ namespace Elmetro.Di.Agent.Tests
         {
             if (!Host.InChild) { Host.Run(this); return; }
             string dir = Application.StartupPath;
-            WindowsFormsSynchronizationContext.AutoInstall = false; // see the first test
             using (Host.Server())
+            using (Host.Answer((form, text) => DialogResult.OK))
             {
                 TrayIcon tray = new TrayIcon(new Common());
                 Assert.True(tray.CheckAvailableAgentUpdateVersion());
 
-                // Same version, other size: the server's updater is fetched again.
+                // Same version, other size: the server's updater is fetched again. A fetch that fails
+                // (the server cannot read its file) is reported and records no version.
                 File.AppendAllText(Path.Combine(dir, "ElmetroAgentUpdate.exe"), "x");
+                Set("0.9.0.001", "Elmetro.Ef.Agent.Update");
+                using (File.Open(Path.Combine(dir, "files", "ElmetroAgentUpdate.exe"), FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Assert.False(tray.CheckAvailableAgentUpdateVersion());
+                }
+                Assert.Contains("파일 다운로드에 실패하였습니다.", Host.Seen.Single());
+                Assert.Equal("0.9.0.001", ConfigurationManager.AppSettings["Elmetro.Ef.Agent.Update"]);
                 Assert.False(tray.CheckAvailableAgentUpdateVersion());
                 Assert.Equal(File.ReadAllBytes(Path.Combine(dir, "files", "ElmetroAgentUpdate.exe")), File.ReadAllBytes(Path.Combine(dir, "ElmetroAgentUpdate.exe")));
                 Assert.True(tray.CheckAvailableAgentUpdateVersion());

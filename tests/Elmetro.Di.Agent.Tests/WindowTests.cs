@@ -20,6 +20,26 @@ namespace Elmetro.Di.Agent.Tests
 
         private static int Said(string message) => Host.Seen.Count(text => text.Contains(message));
 
+        // An empty or non-numeric page box: the page buttons answer with the search's messages.
+        internal static void PagesAskForANumber(Form list, string page, string before, string next)
+        {
+            int empty = Said("페이지 번호를 입력해주세요."), letters = Said("숫자만 입력 가능합니다.");
+            Field<TextBox>(list, page).Text = "";
+            Press(list, before);
+            Field<TextBox>(list, page).Text = "2a";
+            Press(list, next);
+            Assert.Equal(new[] { empty + 1, letters + 1 }, new[] { Said("페이지 번호를 입력해주세요."), Said("숫자만 입력 가능합니다.") });
+            Field<TextBox>(list, page).Text = "1";
+        }
+
+        // Repaints do not add another header check box.
+        internal static int HeaderCheckBoxes(DataGridView grid)
+        {
+            grid.Refresh();
+            grid.Refresh();
+            return grid.Controls.OfType<CheckBox>().Count();
+        }
+
         [Fact]
         public void DevLogListsByDateAndTextWithPagingAndShowsAMessage()
         {
@@ -40,6 +60,7 @@ namespace Elmetro.Di.Agent.Tests
                 Assert.Equal("총250건 중 200건 조회 devlog-test 250", total.Text + " " + grid.Rows[0].Cells[5].Value);
                 Press(log, "btnNext");
                 Assert.Equal("총250건 중 50건 조회 devlog-test 50", total.Text + " " + grid.Rows[0].Cells[5].Value);
+                PagesAskForANumber(log, "frstNum", "btnBefore", "btnNext");
                 Field<DateTimePicker>(log, "dtpFrDate").Value = DateTime.Today.AddDays(-60);
                 Press(log, "btnLast");
                 Assert.Equal("총251건 중 51건 조회 devlog-test old", total.Text + " " + grid.Rows[50].Cells[5].Value);
@@ -67,7 +88,7 @@ namespace Elmetro.Di.Agent.Tests
                 TrayTests.Config("DevLogUse.Yn", "Y");
                 Field<CheckBox>(OpenTab(tray, "mnuSetting"), "chkDevLogUse").Checked = false;
                 Item(tray, "mnuLog").PerformClick();
-                Assert.Empty(Open<MainForm>());
+                Assert.IsType<AgentSettingForm>(Tab(Open<MainForm>().Single()));
                 Assert.Equal(2, Said("환경설정에서 [로그 사용]을 설정해야 합니다."));
             }
         }
@@ -133,6 +154,8 @@ namespace Elmetro.Di.Agent.Tests
                     Assert.Equal("총250건 중 200건 조회", total.Text);
                     Press(uploads, "btnNextFileUpload");
                     Assert.Equal("총250건 중 50건 조회", total.Text);
+                    PagesAskForANumber(uploads, "frstNumFileUpload", "btnBeforeFileUpload", "btnNextFileUpload");
+                    Assert.Equal(1, HeaderCheckBoxes(Field<DataGridView>(uploads, "grdFileUpload")));
                     Field<ComboBox>(uploads, "cboFileUpload").SelectedIndex = 5;
                     Field<DateTimePicker>(uploads, "dtpFrDateFileUpload").Value = DateTime.Today.AddDays(-60);
                     Press(uploads, "btnFirstFileUpload");
