@@ -301,18 +301,25 @@ namespace Elmetro.Di.Agent.Tests
         {
             if (!Host.InChild) { Host.Run(this); return; }
             using (Host.Server())
-            using (Host.Answer((form, text) => form is AgentNoticeForm ? DialogResult.Cancel : DialogResult.OK))
+            using (Host.Answer((form, text) => form is AgentLoginForm ? (DialogResult?)null : form is AgentNoticeForm ? DialogResult.Cancel : DialogResult.OK))
             {
                 TrayIcon tray = Start(true);
                 Ui(() => tray.ni.ContextMenuStrip.Items["mnuNotice"].PerformClick());
                 AgentLoginForm login = null;
                 Assert.True(Wait(() => (login = Open<AgentLoginForm>()) != null));
-                WinControl screen = Tab(Open<MainForm>());
-                Assert.False((bool)screen.Invoke(new Func<bool>(() => login.InvokeRequired))); // on the list's UI thread, not its search's worker
                 login.BeginInvoke(new Action(login.Close));
+                WinControl screen = Tab(Open<MainForm>());
                 Assert.True(Wait(() => Ui(() => TrayTests.Field<Panel>(screen, "pnNoticeList").Enabled)));
                 Assert.Contains("먼저 로그인 후 이용해주시기 바랍니다.", Host.Seen.Single());
                 Assert.IsType<AgentBizNoticeForm>(screen);
+
+                // 조회 asks again, with the sign-in window on the list's UI thread, not on its search's worker.
+                // (Mono loads a tab before it creates its window, so the first search can find no window to invoke on.)
+                Ui(() => TrayTests.Field<Button>(screen, "btnNotice").PerformClick());
+                Assert.True(Wait(() => (login = Open<AgentLoginForm>()) != null));
+                Assert.False((bool)screen.Invoke(new Func<bool>(() => login.InvokeRequired)));
+                login.BeginInvoke(new Action(login.Close));
+                Assert.True(Wait(() => Ui(() => TrayTests.Field<Panel>(screen, "pnNoticeList").Enabled)));
             }
         }
 
