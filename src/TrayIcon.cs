@@ -2056,11 +2056,6 @@ namespace Elmetro.Di.Agent
                 File.Delete("ElmetroAgentUpdate.exe");
                 client.DownloadFile(new Uri(reqUrl), savedFilePath); // 실패하면 WebException
 
-                do
-                {
-                    // wait end of download
-                } while (client.IsBusy);
-
                 //사이트별 설정파일 버전 적용
                 SetValueBySectionNameAndKey("appSettings", "Elmetro.Ef.Agent.Update", compo_ver);
 

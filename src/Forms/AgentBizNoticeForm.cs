@@ -119,7 +119,6 @@ namespace Elmetro.Di.Agent.Forms
             resultTable = null;
             if (SYS.BrokerUse == false && (PublicTokenService._tokenLoginStatus == false))
             {
-                resultTable = null;
                 // 로그인 창은 화면 스레드에서 띄우고 닫힐 때까지 기다린다.
                 this.Invoke(new Action(() =>
                 {
@@ -159,9 +158,8 @@ namespace Elmetro.Di.Agent.Forms
         {
             this.pnNoticeList.Enabled = true;
 
-            if (e.Error != null)
+            if (e.Error != null) // resultTable은 조회 시작 때 비워졌다
             {
-                resultTable = null;
                 MessageBox.Show(new Form { TopMost = true }, e.Error.Message, "ELMETRO e-Form Agent");
             }
 
