@@ -1375,7 +1375,7 @@ namespace Elmetro.Di.Agent
             try
             {
                 HttpUtil hu = new HttpUtil();
-                hu.Url = String.Format(@"{0}", GetRestUrlUpdate("selectLinkUrl"));
+                hu.Url = GetRestUrlUpdate("selectLinkUrl");
                 hu.Timeout = _timeout;
                 hu.SecurityType = HSecurityTypeEnum.STANDARD;
                 string json = hu.Request(HHttpRequestMethodEnum.POST, HContentTypeEnum.JSON);
@@ -1819,7 +1819,7 @@ namespace Elmetro.Di.Agent
             String json = string.Empty;
             json = new HttpUtil()
             {
-                Url = String.Format(@"{0}", GetRestUrlUpdate("selectSwVersion")),
+                Url = GetRestUrlUpdate("selectSwVersion"),
                 Timeout = _timeout,
                 SecurityType = HSecurityTypeEnum.STANDARD
             }.Request(HHttpRequestMethodEnum.POST, HContentTypeEnum.JSON);
@@ -1974,7 +1974,7 @@ namespace Elmetro.Di.Agent
 
             foreach (SecurityProtocolType s_value in Enum.GetValues(typeof(SecurityProtocolType)))
             {
-                if (s_value.GetHashCode() == 3072)
+                if (s_value == SecurityProtocolType.Tls12)
                 {
                     existTLS12 = true;
 
@@ -1982,7 +1982,7 @@ namespace Elmetro.Di.Agent
             }
 
             // TLS 버전을 검증하여 TLS1.2 설정 여부 확인하여 설정
-            if (!(ServicePointManager.SecurityProtocol.HasFlag((SecurityProtocolType)SecurityProtocolType.Tls12)))
+            if (!(ServicePointManager.SecurityProtocol.HasFlag(SecurityProtocolType.Tls12)))
             {
                 if (existTLS12) ServicePointManager.SecurityProtocol = ServicePointManager.SecurityProtocol | SecurityProtocolType.Tls12;
             }
@@ -2006,7 +2006,7 @@ namespace Elmetro.Di.Agent
 
                 // URL (파일 URL)
                 String url = GetFileUrl(HSecurityTypeEnum.STANDARD);
-                String targetDirectory = System.IO.Path.Combine(new string[] { Application.StartupPath }); // 다운로드될 경로.
+                String targetDirectory = Path.Combine(Application.StartupPath); // 다운로드될 경로.
 
                 savedFilePath = Path.Combine(targetDirectory, apnd_file_nm);
 
@@ -2037,7 +2037,7 @@ namespace Elmetro.Di.Agent
 
                 foreach (SecurityProtocolType s_value in Enum.GetValues(typeof(SecurityProtocolType)))
                 {
-                    if (s_value.GetHashCode() == 3072)
+                    if (s_value == SecurityProtocolType.Tls12)
                     {
                         existTLS12 = true;
 
@@ -2045,7 +2045,7 @@ namespace Elmetro.Di.Agent
                 }
 
                 // TLS 버전을 검증하여 TLS1.2 설정 여부 확인하여 설정
-                if (!(ServicePointManager.SecurityProtocol.HasFlag((SecurityProtocolType)SecurityProtocolType.Tls12)))
+                if (!(ServicePointManager.SecurityProtocol.HasFlag(SecurityProtocolType.Tls12)))
                 {
                     //tls1.2를 지원하면 tls 기본값에 tls1.2 설정하고 이외 기본설정만 수행한다.
                     if (existTLS12) ServicePointManager.SecurityProtocol = ServicePointManager.SecurityProtocol | SecurityProtocolType.Tls12;
