@@ -44,8 +44,8 @@ namespace Elmetro.Di.Agent.Control
         private string msVersion;
         private string dyVersion;
 
-        private static System.Threading.Mutex gM1 = null;
-        private static bool gM1created = false;
+        private static System.Threading.Mutex globalMutex = null;
+        private static bool globalMutexCreated = false;
 
         int MAX_PORT_NUM = 10000;
 
@@ -817,9 +817,9 @@ namespace Elmetro.Di.Agent.Control
         private string GetAssemblyVerSion(string AssemblyVersion)
         {
             char delemeter = '.';
-            string[] command = AssemblyVersion.Split(delemeter);
+            string[] splitVersion = AssemblyVersion.Split(delemeter);
 
-            return command[0] + "." + command[1] + "." + command[2] + "." + command[3].PadLeft(3, '0');         
+            return splitVersion[0] + "." + splitVersion[1] + "." + splitVersion[2] + "." + splitVersion[3].PadLeft(3, '0');         
         }
 
         /// <summary>
@@ -836,24 +836,24 @@ namespace Elmetro.Di.Agent.Control
         /// </summary>
         public static bool GetGlobalMutex(String mutexName)
         {
-            gM1 = new Mutex(true, "Global\\" + mutexName, out gM1created);
-            _logUtil.SaveErrorLog("PID:" + _pid + " MUTEX 획득여부: " + gM1created, logger, "DEBUG");
-            if (!gM1created)
+            globalMutex = new Mutex(true, "Global\\" + mutexName, out globalMutexCreated);
+            _logUtil.SaveErrorLog("PID:" + _pid + " MUTEX 획득여부: " + globalMutexCreated, logger, "DEBUG");
+            if (!globalMutexCreated)
             {
-                gM1created = gM1.WaitOne(3000);
-                _logUtil.SaveErrorLog("PID:" + _pid + " MUTEX 획득여부(WaitOne): " + gM1created, logger, "DEBUG");
+                globalMutexCreated = globalMutex.WaitOne(3000);
+                _logUtil.SaveErrorLog("PID:" + _pid + " MUTEX 획득여부(WaitOne): " + globalMutexCreated, logger, "DEBUG");
             }
-            return gM1created;
+            return globalMutexCreated;
         }
 
         public static void ReleaseGlobalMutex()
         {
-            if (gM1created)
+            if (globalMutexCreated)
             {
                 try
                 {
-                    gM1.ReleaseMutex();
-                    gM1created = false;
+                    globalMutex.ReleaseMutex();
+                    globalMutexCreated = false;
                     _logUtil.SaveErrorLog("PID:" + _pid + " MUTEX Released", logger, "DEBUG");
                 }
                 catch
