@@ -389,8 +389,7 @@ namespace Elmetro.Di.Agent.Forms
             frmLogDetails.StartPosition = FormStartPosition.CenterScreen;
             frmLogDetails.Show();
 
-            int selectedIndex = e.RowIndex;
-            grdNotice[0, selectedIndex].Value = true;
+            grdNotice[0, e.RowIndex].Value = true;
 
             SaveSingleNotice(sender, e.RowIndex);
 
@@ -562,12 +561,11 @@ namespace Elmetro.Di.Agent.Forms
         {
             if (e.ColumnIndex != 0 || e.RowIndex < 0)
                 return;
-            int selectedIndex = e.RowIndex;
-            if (!Convert.ToBoolean(grdNotice[0, selectedIndex].Value))
+            if (!Convert.ToBoolean(grdNotice[0, e.RowIndex].Value))
             {
-                grdNotice[0, selectedIndex].Value = true;
+                grdNotice[0, e.RowIndex].Value = true;
             }
-            else { grdNotice[0, selectedIndex].Value = false; }
+            else { grdNotice[0, e.RowIndex].Value = false; }
             
             SaveSingleNotice(sender, e.RowIndex);
         }
@@ -609,14 +607,14 @@ namespace Elmetro.Di.Agent.Forms
 
         private void textBox2_TextBoxKeyDown(object sender, EventArgs e)
         {
-            if (((KeyEventArgs)(object)e).KeyData == Keys.Return)
+            if (((KeyEventArgs)e).KeyData == Keys.Return)
             {
                 this.NoticeSearch();
             }
         }
         private void textBox2_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 this.btnAlm_Click(btnAlm, EventArgs.Empty);
             }

@@ -65,7 +65,7 @@ namespace Elmetro.Di.Agent.Forms
         private void LogSearch()
         {
 
-            using (LogUtil l = new LogUtil($"Data Source={_currentPath}{"\\data\\fhira.db; Version = 3;"}"))
+            using (LogUtil logUtil = new LogUtil($"Data Source={_currentPath}\\data\\fhira.db; Version = 3;"))
             {
                 DateTime frDate = DateTime.MinValue;
                 DateTime toDate = DateTime.MinValue;
@@ -101,8 +101,8 @@ namespace Elmetro.Di.Agent.Forms
                     }, "페이지 번호를 입력해주세요.", "ELMETRO e-Form Agent");
                     return;
                 }
-                int intCheck = 0;
-                if (!Int32.TryParse(frstNum.Text, out intCheck))
+                int curPage = 0;
+                if (!Int32.TryParse(frstNum.Text, out curPage))
                 {
                     System.Windows.Forms.MessageBox.Show(new Form()
                     {
@@ -119,7 +119,7 @@ namespace Elmetro.Di.Agent.Forms
                     frstNum.Text = lastNum.Text;
                     return;
                 }
-                intCheck = Convert.ToInt32(frstNum.Text);
+                curPage = Convert.ToInt32(frstNum.Text);
 
 
                 if (cbmRecordCountPerPage.SelectedValue.ToString() == null)
@@ -127,7 +127,7 @@ namespace Elmetro.Di.Agent.Forms
                     cbmRecordCountPerPage.SelectedIndex = 1;
                 }
                 int pageCount = Convert.ToInt32(cbmRecordCountPerPage.SelectedValue.ToString());
-                DataTable dt = l.SelectLogsUseDataTableOrderBYDate(frDate, toDate, intCheck, pageCount, 0, txtMsg.Text);
+                DataTable dt = logUtil.SelectLogsUseDataTableOrderBYDate(frDate, toDate, curPage, pageCount, 0, txtMsg.Text);
 
                 grdLog.RowTemplate.Height = 36;
 
@@ -141,7 +141,7 @@ namespace Elmetro.Di.Agent.Forms
                     grdLog.Columns[i].ReadOnly = true;
                 }
                 grdLog.Columns[5].DefaultCellStyle.Alignment = DataGridViewContentAlignment.MiddleLeft;
-                grdLog.Columns[1].DefaultCellStyle.Format = $"yyyy-MM-dd HH:mm:ss.fff";
+                grdLog.Columns[1].DefaultCellStyle.Format = "yyyy-MM-dd HH:mm:ss.fff";
 
                 // 컬럼 이름 바꾸기
                 grdLog.Columns[0].HeaderText = "ID";
@@ -201,9 +201,6 @@ namespace Elmetro.Di.Agent.Forms
             this.cbmRecordCountPerPage.DataSource = new BindingSource(pageCount, null);
             this.cbmRecordCountPerPage.DisplayMember = "VALUE";
             this.cbmRecordCountPerPage.ValueMember = "Key";
-
-            var item = (KeyValuePair<string, string>)this.cbmRecordCountPerPage.SelectedItem;
-            var itemText = item.Value.ToString();
         }
 
         private void grdLog_CellMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -223,8 +220,8 @@ namespace Elmetro.Di.Agent.Forms
             var lblTitle = logDetails.Controls.Find("lblTitle", true).FirstOrDefault();
             lblTitle.Visible = false;
 
-            var old_richMessage = logDetails.Controls.Find("richMessage", true).FirstOrDefault();
-            old_richMessage.Visible = false;
+            var richMessage = logDetails.Controls.Find("richMessage", true).FirstOrDefault();
+            richMessage.Visible = false;
 
             richTextBox.Text = grdLog.Rows[e.RowIndex].Cells[5].FormattedValue.ToString();
 
@@ -315,7 +312,7 @@ namespace Elmetro.Di.Agent.Forms
 
         private void txtMsg_KeyDown(object sender, EventArgs e)
         {
-            KeyEventArgs keyEvent = (KeyEventArgs)(object)e;
+            KeyEventArgs keyEvent = (KeyEventArgs)e;
 
 
             if (keyEvent.KeyData == Keys.Enter)
@@ -326,7 +323,7 @@ namespace Elmetro.Di.Agent.Forms
 
         private void txtMsg_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == 13)
+            if (e.KeyChar == (char)Keys.Return)
             {
                 this.btnLog_Click(this.btnLog, EventArgs.Empty);
             }

@@ -42,7 +42,7 @@ namespace Elmetro.Di.Agent.Forms
             cboFileUpload.SelectedIndex = 0;
 
             // 파일 전송목록 그리드 설정
-            Util.ExtensionMethods.SetDoubleBuffered(grdFileUpload, true);
+            grdFileUpload.SetDoubleBuffered(true);
 
             // 조회
             this.FileUploadSearch();
@@ -197,8 +197,6 @@ namespace Elmetro.Di.Agent.Forms
             // DisplayMember 속성과 ValueMember 속성을 지정
             this.cbmRecordCountPerPageFileUpload.DisplayMember = "VALUE";
             this.cbmRecordCountPerPageFileUpload.ValueMember = "Key";
-
-            var recordCountPerPage = ((KeyValuePair<string, string>)this.cbmRecordCountPerPageFileUpload.SelectedItem).Value;
         }
         #endregion
 
@@ -351,7 +349,7 @@ namespace Elmetro.Di.Agent.Forms
             {
                 if (Convert.ToBoolean(grdFileUpload.Rows[i].Cells["FU_CHK"].Value))
                 {
-                    itemString.AppendFormat("{0}", "'" + grdFileUpload.Rows[i].Cells["FU_CRD_NO"].Value.ToString().Replace("'", "''") + "'");
+                    itemString.Append("'" + grdFileUpload.Rows[i].Cells["FU_CRD_NO"].Value.ToString().Replace("'", "''") + "'");
                     itemString.Append(",");
                 }
             }
@@ -363,7 +361,7 @@ namespace Elmetro.Di.Agent.Forms
 
             itemString.Remove(itemString.Length - 1, 1);
 
-            var returnData = _fulUtil.DeleteFileUploadList(string.Format("{0}", itemString));
+            var returnData = _fulUtil.DeleteFileUploadList(itemString.ToString());
 
             if (!returnData)
             {

@@ -95,7 +95,7 @@ namespace Elmetro.Di.Agent.Forms
             }
 
             //공지사항 출력
-            using (LogUtil aLog = new LogUtil($"Data Source={_currentPath}{@"\data\fhira.db; Version = 3;"}"))
+            using (LogUtil aLog = new LogUtil($"Data Source={_currentPath}\\data\\fhira.db; Version = 3;"))
             {
                 resultTable = aLog.SelectNotice(frDate, toDate, curPage, recordCountPerPage, selectindex, _servertype, EncryptionUtil.DecryptStringFromBytes(GetValueBySectionNameAndKey("appSettings", "Ykiho")));
             }
@@ -307,19 +307,19 @@ namespace Elmetro.Di.Agent.Forms
 
             //상태변경
             LogDetails messageForm = new LogDetails();
-            var lblTitle = messageForm.Controls.Find("richDetail", true).FirstOrDefault();
-            lblTitle.Visible = false;
+            var richDetail = messageForm.Controls.Find("richDetail", true).FirstOrDefault();
+            richDetail.Visible = false;
 
             var pnlTitle = messageForm.Controls.Find("pnlTitle", true).FirstOrDefault();
             pnlTitle.Visible = true;
             
-            var lblTitle2 = messageForm.Controls.Find("lblTitle", true).FirstOrDefault();
-            lblTitle2.Visible = true;
+            var lblTitle = messageForm.Controls.Find("lblTitle", true).FirstOrDefault();
+            lblTitle.Visible = true;
             
             var rtbMessage = messageForm.Controls.Find("richMessage", true).FirstOrDefault();
             rtbMessage.Visible = true;
 
-            lblTitle2.Text = grdNotice.Rows[e.RowIndex].Cells[3].FormattedValue.ToString();
+            lblTitle.Text = grdNotice.Rows[e.RowIndex].Cells[3].FormattedValue.ToString();
             rtbMessage.Text = grdNotice.Rows[e.RowIndex].Cells[5].FormattedValue.ToString();
             messageForm.Text = grdNotice.Rows[e.RowIndex].Cells[2].FormattedValue.ToString();
             messageForm.StartPosition = FormStartPosition.CenterScreen;
@@ -328,8 +328,7 @@ namespace Elmetro.Di.Agent.Forms
 
             //체크박스 체크 
 
-            var _dataCellRowindex = e.RowIndex;
-            grdNotice[0, _dataCellRowindex].Value = true;
+            grdNotice[0, e.RowIndex].Value = true;
 
             //확인버튼이면 바로 저장
             SaveSingleNotice(sender, e.RowIndex);
@@ -347,7 +346,7 @@ namespace Elmetro.Di.Agent.Forms
                 return;
             }
             
-            var QueryType = "DELETE FROM TBIEF101  WHERE REQ_DATA_NO IN (";
+            var deleteSql = "DELETE FROM TBIEF101  WHERE REQ_DATA_NO IN (";
 
             //기관번호
             string ykiho = EncryptionUtil.DecryptStringFromBytes(GetValueBySectionNameAndKey("appSettings", "Ykiho"));
@@ -355,32 +354,32 @@ namespace Elmetro.Di.Agent.Forms
             //셀블록 text 변경시 업데이트 문구에 반영
             grdNotice.EndEdit();
 
-            StringBuilder testStr = new StringBuilder();
+            StringBuilder selectedRows = new StringBuilder();
             List<string> reqDataNos = new List<string>();
 
             for (int i = 0; i < grdNotice.Rows.Count; i++)
             {
                 if (Convert.ToBoolean(grdNotice.Rows[i].Cells[0].Value))
                 {
-                    testStr.AppendFormat("@reqDataNo{0}", reqDataNos.Count);
-                    testStr.Append(","); //마지막에 ,삭제
+                    selectedRows.AppendFormat("@reqDataNo{0}", reqDataNos.Count);
+                    selectedRows.Append(","); //마지막에 ,삭제
                     reqDataNos.Add(grdNotice.Rows[i].Cells["REQ_DATA_NO"].Value.ToString());
                 }
             }
 
-            if (String.IsNullOrEmpty(testStr.ToString()))
+            if (String.IsNullOrEmpty(selectedRows.ToString()))
             {
                 return;
             }
 
-            testStr.Remove(testStr.Length - 1, 1);
+            selectedRows.Remove(selectedRows.Length - 1, 1);
 
             using (var conn = new SQLiteConnection(strConn))
             {
                 try
                 {
                     conn.Open();
-                    SQLiteCommand cmd = new SQLiteCommand(QueryType + testStr.ToString() + ") AND SERVER_TYPE = @serverType AND IFNULL(YKIHO, @ykiho) = @ykiho", conn);
+                    SQLiteCommand cmd = new SQLiteCommand(deleteSql + selectedRows.ToString() + ") AND SERVER_TYPE = @serverType AND IFNULL(YKIHO, @ykiho) = @ykiho", conn);
 
                     for (int i = 0; i < reqDataNos.Count; i++)
                     {
@@ -409,7 +408,7 @@ namespace Elmetro.Di.Agent.Forms
         /// <param name="rowIndex"></param>
         private void SaveSingleNotice(object sender, int rowIndex)
         {
-            var QueryType = "UPDATE TBIEF101    SET READ_CHECK  = ";
+            var updateSql = "UPDATE TBIEF101    SET READ_CHECK  = ";
 
             //기관번호
             string ykiho = EncryptionUtil.DecryptStringFromBytes(GetValueBySectionNameAndKey("appSettings", "Ykiho"));
@@ -433,7 +432,7 @@ namespace Elmetro.Di.Agent.Forms
                 try
                 {
                     conn.Open();
-                    SQLiteCommand cmd = new SQLiteCommand(QueryType + readcheck + " WHERE REQ_DATA_NO = @reqDataNo" +
+                    SQLiteCommand cmd = new SQLiteCommand(updateSql + readcheck + " WHERE REQ_DATA_NO = @reqDataNo" +
                         "    AND SERVER_TYPE = @serverType AND IFNULL(YKIHO, @ykiho) = @ykiho", conn);
 
                     cmd.Parameters.AddWithValue("@reqDataNo", grdNotice.Rows[rowIndex].Cells["REQ_DATA_NO"].Value.ToString());
@@ -498,26 +497,26 @@ namespace Elmetro.Di.Agent.Forms
             //기관번호
             string ykiho = EncryptionUtil.DecryptStringFromBytes(GetValueBySectionNameAndKey("appSettings", "Ykiho"));
             
-           StringBuilder testStr = new StringBuilder();
+           StringBuilder selectedRows = new StringBuilder();
            List<string> reqDataNos = new List<string>();
             
             foreach (DataGridViewRow row in grdNotice.Rows)
             {
                 row.Cells["READ_CHECK"].Value = ((System.Windows.Forms.CheckBox)sender).Checked;
-                testStr.AppendFormat("@reqDataNo{0}", reqDataNos.Count);
-                testStr.Append(","); //마지막에 ,삭제
+                selectedRows.AppendFormat("@reqDataNo{0}", reqDataNos.Count);
+                selectedRows.Append(","); //마지막에 ,삭제
                 reqDataNos.Add(row.Cells["REQ_DATA_NO"].Value.ToString());
 
             }
 
             grdNotice.EndEdit();
 
-            if (string.IsNullOrEmpty(testStr.ToString()))
+            if (string.IsNullOrEmpty(selectedRows.ToString()))
             {
                 return;
             }
 
-            testStr.Remove(testStr.Length - 1, 1);
+            selectedRows.Remove(selectedRows.Length - 1, 1);
             //공지사항
             using (var conn = new SQLiteConnection(strConn))
             {
@@ -527,7 +526,7 @@ namespace Elmetro.Di.Agent.Forms
 
                     string readcheck = ((System.Windows.Forms.CheckBox)sender).Checked ? "Y" : "N";
 
-                    SQLiteCommand cmd = new SQLiteCommand("UPDATE TBIEF101    SET READ_CHECK  = '" + readcheck + "' WHERE REQ_DATA_NO IN (" + testStr.ToString() + ")" +
+                    SQLiteCommand cmd = new SQLiteCommand("UPDATE TBIEF101    SET READ_CHECK  = '" + readcheck + "' WHERE REQ_DATA_NO IN (" + selectedRows.ToString() + ")" +
                         " AND SERVER_TYPE = @serverType AND IFNULL(YKIHO, @ykiho) = @ykiho", conn);
 
                     for (int i = 0; i < reqDataNos.Count; i++)
@@ -557,15 +556,13 @@ namespace Elmetro.Di.Agent.Forms
             }
 
             //체크박스 체크 
-            var _dataCellRowindex = e.RowIndex;
-
-            if (!Convert.ToBoolean(grdNotice[0, _dataCellRowindex].Value))
+            if (!Convert.ToBoolean(grdNotice[0, e.RowIndex].Value))
             {
-                grdNotice[0, _dataCellRowindex].Value = true;
+                grdNotice[0, e.RowIndex].Value = true;
             }
             else
             {
-                grdNotice[0, _dataCellRowindex].Value = false;
+                grdNotice[0, e.RowIndex].Value = false;
             }
 
             //단일 처리
