@@ -459,7 +459,7 @@ namespace Elmetro.Di.Agent.Forms
             this.IsOpened = true;
             this.Name = "AgentBizNoticeForm";
             this.Text = "";
-            this.Load += new System.EventHandler(this.AgentWorkNoticeForm_Load);
+            this.Load += new System.EventHandler(this.AgentBizNoticeForm_Load);
             this.pnNoticeList.ResumeLayout(false);
             this.pnNoticeList.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.grdNotice)).EndInit();

@@ -70,7 +70,7 @@ namespace Elmetro.Di.Agent.Forms
         }
 
         /// <summary>
-        /// AgentWorkNoticeForm_Load method
+        /// AgentBizNoticeForm_Load method
         /// </summary>
         /// <param name="sender">
         /// sender object
@@ -81,7 +81,7 @@ namespace Elmetro.Di.Agent.Forms
         /// <returns>
         /// None
         /// </returns>
-        private void AgentWorkNoticeForm_Load(object sender, EventArgs e)
+        private void AgentBizNoticeForm_Load(object sender, EventArgs e)
         {
             //Set the form info.
             this.init();
