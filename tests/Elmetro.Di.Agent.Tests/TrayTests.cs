@@ -153,10 +153,15 @@ namespace Elmetro.Di.Agent.Tests
         {
             if (!Host.InChild) { Host.Run(this); return; }
             Config("Doc.TypeSq1Rvd", "Y");
+            // Every notice already stored and read, so no notice window draws beside the login popup on a second UI thread (Mono's GDI+ can crash).
+            StartTests.Scalar("create table TBIEF101 (REQ_DATA_NO TEXT, FOM_REF_BIZ_TP_CD TEXT, DTL_BIZ_CD TEXT, INSUP_TP_CD TEXT, COUNT TEXT, NTFC_TY_SYM TEXT, "
+                + "ESS_PARA_DTL_TXT TEXT, SHW_PARA_DTL_TXT TEXT, CRD_DT TEXT, READ_CHECK TEXT DEFAULT 'N', SERVER_TYPE TEXT, YKIHO TEXT)");
+            StartTests.Scalar("insert into TBIEF101 (REQ_DATA_NO, NTFC_TY_SYM, READ_CHECK, SERVER_TYPE) values ('9999999999', '04', 'Y', 'Ope'), ('9999999999', '03', 'Y', 'Ope')");
             using (Host.Server())
             using (Host.Answer((form, text) => form is AgentPopUp ? DialogResult.OK : DialogResult.Cancel))
             {
-                Tray();
+                bool run = true;
+                new TrayIcon(new Common()).Initialize(ref run);
                 Assert.True(Host.WaitFor(() => Open<AgentLoginForm>().Length == 1));
                 Assert.Contains(Host.Seen, text => text.Contains("로그인 알림") && text.Contains("클릭하여 로그인"));
             }
