@@ -154,8 +154,7 @@ namespace Elmetro.Di.Agent.Tests
             if (!Host.InChild) { Host.Run(this); return; }
             Config("Doc.TypeSq1Rvd", "Y");
             // Every notice already stored and read, so no notice window draws beside the login popup on a second UI thread (Mono's GDI+ can crash).
-            StartTests.Scalar("create table TBIEF101 (REQ_DATA_NO TEXT, FOM_REF_BIZ_TP_CD TEXT, DTL_BIZ_CD TEXT, INSUP_TP_CD TEXT, COUNT TEXT, NTFC_TY_SYM TEXT, "
-                + "ESS_PARA_DTL_TXT TEXT, SHW_PARA_DTL_TXT TEXT, CRD_DT TEXT, READ_CHECK TEXT DEFAULT 'N', SERVER_TYPE TEXT, YKIHO TEXT)");
+            typeof(TrayIcon).GetMethod("createtable_TBIEF101", Inside).Invoke(System.Runtime.Serialization.FormatterServices.GetSafeUninitializedObject(typeof(TrayIcon)), null);
             StartTests.Scalar("insert into TBIEF101 (REQ_DATA_NO, NTFC_TY_SYM, READ_CHECK, SERVER_TYPE) values ('9999999999', '04', 'Y', 'Ope'), ('9999999999', '03', 'Y', 'Ope')");
             using (Host.Server())
             using (Host.Answer((form, text) => form is AgentPopUp ? DialogResult.OK : DialogResult.Cancel))
