@@ -2006,7 +2006,7 @@ namespace Elmetro.Di.Agent
 
                 // URL (파일 URL)
                 String url = GetFileUrl(HSecurityTypeEnum.STANDARD);
-                String targetDirectory = Path.Combine(Application.StartupPath); // 다운로드될 경로.
+                String targetDirectory = Application.StartupPath; // 다운로드될 경로.
 
                 savedFilePath = Path.Combine(targetDirectory, apnd_file_nm);
 
