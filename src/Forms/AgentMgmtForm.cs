@@ -136,15 +136,15 @@ namespace Elmetro.Di.Agent.Forms
             else
             {
                 // 없으면 추가
-                XmlElement newElment = doc.CreateElement("add");
-                newElment.SetAttribute("key", key);
-                newElment.SetAttribute("value", value);
+                XmlElement newElement = doc.CreateElement("add");
+                newElement.SetAttribute("key", key);
+                newElement.SetAttribute("value", value);
                 XmlNode superNode = doc.SelectSingleNode("//" + sectionName);
                 // Without the section element nothing is added, and the file is saved as it was
                 // loaded.
                 if (superNode !=null)
                 {
-                    superNode.AppendChild(newElment);
+                    superNode.AppendChild(newElement);
                 }
             }
 
@@ -185,13 +185,13 @@ namespace Elmetro.Di.Agent.Forms
             else
             {
                 // 없으면 추가
-                XmlElement newElment = doc.CreateElement("add");
-                newElment.SetAttribute("key", key);
-                newElment.SetAttribute("value", value);
+                XmlElement newElement = doc.CreateElement("add");
+                newElement.SetAttribute("key", key);
+                newElement.SetAttribute("value", value);
                 XmlNode superNode = doc.SelectSingleNode("//" + sectionName);
                 if (superNode != null)
                 {
-                    superNode.AppendChild(newElment);
+                    superNode.AppendChild(newElement);
                 }
             }
 

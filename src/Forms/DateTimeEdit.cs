@@ -135,7 +135,7 @@ namespace Elmetro.Di.Agent.Forms
             this.Controls.Add(maskedTextBox);
 
 
-            this.Paint += new PaintEventHandler(DataTimeEdit_Paint);
+            this.Paint += new PaintEventHandler(DateTimeEdit_Paint);
 
             maskedTextBox.TextChanged += new EventHandler(MaskedTextBox_TextChanged);
 
@@ -247,7 +247,7 @@ namespace Elmetro.Di.Agent.Forms
         //디자인 
         #region * 페인팅 
 
-        private void DataTimeEdit_Paint(object sender, PaintEventArgs e)
+        private void DateTimeEdit_Paint(object sender, PaintEventArgs e)
         {
 			ControlPaint.DrawBorder(e.Graphics,this.ClientRectangle,BorderColor,ButtonBorderStyle.Solid);
         }
@@ -289,12 +289,12 @@ namespace Elmetro.Di.Agent.Forms
         #endregion
 
 
-        private void DataTimeEdit_Leave(object sender, EventArgs e)
+        private void DateTimeEdit_Leave(object sender, EventArgs e)
         {
             WaterMarkToggel(true);
         }
 
-        private void DataTimeEdit_MouseClick(object sender, MouseEventArgs e)
+        private void DateTimeEdit_MouseClick(object sender, MouseEventArgs e)
         {
             WaterMarkToggel(false);
         }

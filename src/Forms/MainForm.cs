@@ -128,7 +128,7 @@ namespace Elmetro.Di.Agent.Forms
         /// 메인폼 상단 메뉴로 이동시킴
         /// </summary>
         /// <param name="index"></param>
-        private delegate void AcitvateMainFormDele(int index);
+        private delegate void ActivateMainFormDele(int index);
         /// <summary>
         /// Can be called from any thread. Off the UI thread it queues itself with BeginInvoke and
         /// returns at once, before the tab has changed. On the UI thread it restores a minimized or
@@ -138,7 +138,7 @@ namespace Elmetro.Di.Agent.Forms
         {
             if (this.InvokeRequired)
             {
-                AcitvateMainFormDele d = new AcitvateMainFormDele(ActivateMainForm);
+                ActivateMainFormDele d = new ActivateMainFormDele(ActivateMainForm);
                 this.BeginInvoke(d, new object[] { index });
             }
             else

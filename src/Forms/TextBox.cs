@@ -98,7 +98,7 @@ namespace Elmetro.Di.Agent.Forms
             this.Controls.Add(label);
             this.Controls.Add(button);
 
-            this.Paint += new PaintEventHandler(UserControl1_Paint);
+            this.Paint += new PaintEventHandler(TextBox_Paint);
 
             textBox.TextChanged += new EventHandler(TextBox_TextChanged);
 
@@ -273,7 +273,7 @@ namespace Elmetro.Di.Agent.Forms
             }
         }
 
-        private void UserControl1_Paint(object sender, PaintEventArgs e)
+        private void TextBox_Paint(object sender, PaintEventArgs e)
         {
             ControlPaint.DrawBorder(e.Graphics, this.ClientRectangle, BorderColor, ButtonBorderStyle.Solid);
         }

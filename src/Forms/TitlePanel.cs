@@ -27,7 +27,7 @@ namespace Elmetro.Di.Agent.Forms
 		/// <summary>
 		/// Both caption colours are white, so checking changes only the bar, not the text colour.
 		/// </summary>
-		private Color _eableCaptionColor = Color.White;		
+		private Color _enableCaptionColor = Color.White;		
 		private Color _disableCaptionColor = Color.White;		
 		#region Constructor
 
@@ -103,7 +103,7 @@ namespace Elmetro.Di.Agent.Forms
 		public void ChechStateChanged()
 		{
 			// 체크 상태 바뀌면 상태 표시하는 그거.. 막대 말이에요.. 화면에 표시하지
-			this.label.ForeColor = this.isChecked ? this._eableCaptionColor : this._disableCaptionColor;
+			this.label.ForeColor = this.isChecked ? this._enableCaptionColor : this._disableCaptionColor;
 			this.shape.Visible = this.isChecked ;
 		}
 
