@@ -78,13 +78,13 @@ namespace Elmetro.Di.Agent
         private string savedFilePath;
 
         [DllImport("user32.dll", EntryPoint = "FindWindow")]
-        public static extern IntPtr FindWindow(string IpClassName, string IpWindowName);
+        public static extern IntPtr FindWindow(string lpClassName, string lpWindowName);
 
         [DllImport("user32.dll", EntryPoint = "SendMessage")]
-        public static extern int SendMessage(IntPtr hWnd, uint wMsg, IntPtr wParam, IntPtr IParam);
+        public static extern int SendMessage(IntPtr hWnd, uint wMsg, IntPtr wParam, IntPtr lParam);
 
         [DllImport("user32.dll", EntryPoint = "RegisterWindowMessage")]
-        public static extern uint RegisterWindowMessage(string IpString);
+        public static extern uint RegisterWindowMessage(string lpString);
 
         [DllImport("KAccessCSAPI.dll", EntryPoint = "fnGetToken", CallingConvention = CallingConvention.Cdecl)]
         internal static extern int fnGetToken(StringBuilder getToken);
@@ -368,8 +368,8 @@ namespace Elmetro.Di.Agent
 
                     int intPos = ni.Text.LastIndexOf("-");
                     string serverName = ni.Text.Replace(ni.Text.Substring(0, intPos + 1), "");
-                    string resultMsg1 = messageUtil.SetMessage("msg.agent.start", new string[] { serverName });
-                    _logUtil.SaveErrorLog("PID:" + _pid + " " + resultMsg1, logger, "INFO");
+                    string startMsg = messageUtil.SetMessage("msg.agent.start", new string[] { serverName });
+                    _logUtil.SaveErrorLog("PID:" + _pid + " " + startMsg, logger, "INFO");
 
                     System.Timers.Timer noticeTimer = new System.Timers.Timer();
                     noticeTimer.Interval = _interval;
@@ -512,11 +512,10 @@ namespace Elmetro.Di.Agent
 
         private string ErrorLogPopupSelect()
         {
-            DataTable selTable = new DataTable();
             string popMsg = string.Empty;
             string curPath = Common.GetCurrentPath();
 
-            using (LogUtil logUtil = new LogUtil(String.Format("Data Source={0}{1}", curPath, "\\data\\fhira.db; Version = 3;")))
+            using (LogUtil logUtil = new LogUtil(String.Format("Data Source={0}\\data\\fhira.db; Version = 3;", curPath)))
             {
                 DateTime date = DateTime.Now.AddSeconds(-60);
                 DataTable dt = logUtil.SelectDocLogUseDataTableOrderBYDateTime(date, maxLogid);
@@ -812,11 +811,11 @@ namespace Elmetro.Di.Agent
             }
         }
 
-        private string GetAssemblyVerSion(string AssemblyVersion)
+        private string GetAssemblyVersion(string assemblyVersion)
         {
             char dot = '.';
-            String[] SplitVersion = AssemblyVersion.Split(dot);
-            string strTemp = (SplitVersion[0] + "." + SplitVersion[1] + "." + SplitVersion[2] + "." + SplitVersion[3].PadLeft(3, '0'));
+            String[] splitVersion = assemblyVersion.Split(dot);
+            string strTemp = (splitVersion[0] + "." + splitVersion[1] + "." + splitVersion[2] + "." + splitVersion[3].PadLeft(3, '0'));
             return strTemp;
         }
 
@@ -899,7 +898,7 @@ namespace Elmetro.Di.Agent
                 configXml.XmlResolver = null;
                 configXml.Load(myFile.FullName);
                 string confSecure = configXml.SelectSingleNode("configuration/appSettings/add[@key='Server.Secure']").Attributes["value"].Value;
-                string confUsetoekn = configXml.SelectSingleNode("configuration/appSettings/add[@key='Server.UseToken']").Attributes["value"].Value;
+                string confUseToken = configXml.SelectSingleNode("configuration/appSettings/add[@key='Server.UseToken']").Attributes["value"].Value;
                 string confType = configXml.SelectSingleNode("configuration/appSettings/add[@key='Server.Type']").Attributes["value"].Value;
                 string confBrkIP = configXml.SelectSingleNode("configuration/appSettings/add[@key='Server.Brk.IPAddress']").Attributes["value"].Value;
                 string confBrkPort = configXml.SelectSingleNode("configuration/appSettings/add[@key='Server.Brk.Port']").Attributes["value"].Value;
@@ -961,7 +960,7 @@ namespace Elmetro.Di.Agent
                 string sConfWriteLogLevel = System.Configuration.ConfigurationManager.AppSettings["WriteLogLevel"];
 
                 if (!confSecure.Equals(sConfSecure) ||
-                    !confUsetoekn.Equals(sConfUseToken) ||
+                    !confUseToken.Equals(sConfUseToken) ||
                     !confType.Equals(sConfType) ||
                     !confBrkIP.Equals(sConfBrkIP) ||
                     !confBrkPort.Equals(sConfBrkPort) ||
@@ -990,7 +989,7 @@ namespace Elmetro.Di.Agent
                 {
                     Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
                     config.AppSettings.Settings["Server.Secure"].Value = confSecure;
-                    config.AppSettings.Settings["Server.UseToken"].Value = confUsetoekn;
+                    config.AppSettings.Settings["Server.UseToken"].Value = confUseToken;
                     config.AppSettings.Settings["Server.Type"].Value = confType;
                     config.AppSettings.Settings["Server.Brk.IPAddress"].Value = confBrkIP;
                     config.AppSettings.Settings["Server.Brk.Port"].Value = confBrkPort;
@@ -1073,7 +1072,7 @@ namespace Elmetro.Di.Agent
 
         private void DeleteLog()
         {
-            using (LogUtil logUtil = new LogUtil(String.Format("Data Source={0}{1}", currentPath, "\\data\\fhira.db; Version = 3;")))
+            using (LogUtil logUtil = new LogUtil(String.Format("Data Source={0}\\data\\fhira.db; Version = 3;", currentPath)))
             {
                 logUtil.DeleteLogByDate(DateTime.Now.Date.AddDays(-90));
             }
@@ -1450,18 +1449,18 @@ namespace Elmetro.Di.Agent
 
                 if (myFile.Exists)
                 {
-                    JsonResponse jsonobj1 = JsonConvert.DeserializeObject<JsonResponse>(JObject.Parse(EncryptionUtil.DecryptStringFromBytes(File.ReadAllText(myMenuFile))).ToString());
+                    JsonResponse myMenuJson = JsonConvert.DeserializeObject<JsonResponse>(JObject.Parse(EncryptionUtil.DecryptStringFromBytes(File.ReadAllText(myMenuFile))).ToString());
 
-                    if (jsonobj1.Data != null && !sConfType.Equals("Brk")) //브로커에서는 안나오게 한다.
+                    if (myMenuJson.Data != null && !sConfType.Equals("Brk")) //브로커에서는 안나오게 한다.
                     {
                         strTitle = "마이메뉴";
                         miRoot1 = new ToolStripMenuItem(strTitle);
                         miRoot1.ToolTipText = strTitle;
                         res.Items.Add(miRoot1);
 
-                        for (int i = 0; i < jsonobj1.LenOfData(); i++)
+                        for (int i = 0; i < myMenuJson.LenOfData(); i++)
                         {
-                            MasterDataJson r = jsonobj1.Data[i];
+                            MasterDataJson r = myMenuJson.Data[i];
 
                             miRoot2 = new ToolStripMenuItem(r.menuNm);
                             miRoot2.Name = r.menuId;
@@ -1689,15 +1688,15 @@ namespace Elmetro.Di.Agent
             {
                 if (showForm.Name == "MainForm")
                 {
-                    MainForm f1 = showForm as MainForm;
-                    f1.ActivateMainForm(SetMainFormTab(f1, (ToolStripMenuItem)sender));
+                    MainForm mainForm = showForm as MainForm;
+                    mainForm.ActivateMainForm(SetMainFormTab(mainForm, (ToolStripMenuItem)sender));
                     return;
                 }
             }
 
-            MainForm a1 = new MainForm(sys);
-            a1.Show();
-            a1.ActivateMainForm(SetMainFormTab(a1, (ToolStripMenuItem)sender));
+            MainForm newMainForm = new MainForm(sys);
+            newMainForm.Show();
+            newMainForm.ActivateMainForm(SetMainFormTab(newMainForm, (ToolStripMenuItem)sender));
         }
 
         private void mnuPortal_Click(object sender, EventArgs e)
@@ -1739,9 +1738,9 @@ namespace Elmetro.Di.Agent
                     return;
                 }
             }
-            AgentInfoForm pi = new AgentInfoForm(sys);
+            AgentInfoForm agentInfoForm = new AgentInfoForm(sys);
 
-            pi.ShowDialog();
+            agentInfoForm.ShowDialog();
         }
 
         /// <summary>
@@ -1772,9 +1771,9 @@ namespace Elmetro.Di.Agent
                     return;
                 }
             }
-            AgentLoginForm li = new AgentLoginForm(sys);
+            AgentLoginForm agentLoginForm = new AgentLoginForm(sys);
 
-            li.ShowDialog();
+            agentLoginForm.ShowDialog();
         }
 
         /// <summary>
@@ -1785,8 +1784,6 @@ namespace Elmetro.Di.Agent
         /// <returns>int</returns>
         private int SetMainFormTab(Form frm, ToolStripMenuItem menuItem)
         {
-            MainForm mainForm = (MainForm)frm;
-
             int selectTabIndex = 0;
             if (menuItem.Name.Equals("mnuLog"))
             {
@@ -2248,11 +2245,11 @@ namespace Elmetro.Di.Agent
         /// 고객 통합시스템(심평원내부) 미연계건 조회
         /// </summary>
         /// <param name="ntfcTySym">알림 구분코드</param>
-        /// <param name="tmpSYS">공용 Common 클래스</param>
-        public void GetEfomNtfcReqList(string ntfcTySym, Common tmpSYS)
+        /// <param name="common">공용 Common 클래스</param>
+        public void GetEfomNtfcReqList(string ntfcTySym, Common common)
         {
             bool chk = false;
-            if (!tmpSYS.BrokerUse && !PublicTokenService._tokenLoginStatus)
+            if (!common.BrokerUse && !PublicTokenService._tokenLoginStatus)
             {
                 return; // 브로커 or 토큰 로그인상태가 아니면 미연게 Skip
             }
@@ -2604,8 +2601,7 @@ namespace Elmetro.Di.Agent
         // SystemTray Dynamic Menu
         private void DynamicMenu_Click(object sender, EventArgs e)
         {
-            string tagData = ((ToolStripItem)sender).Tag.ToString() != "" ? ((ToolStripItem)sender).Tag.ToString() : "";
-            String url = tagData;
+            String url = ((ToolStripItem)sender).Tag.ToString();
             String namevalue = ((ToolStripItem)sender).Text.ToString();
             String menuid = ((ToolStripMenuItem)sender).Name.ToString();
             string tooltiptext = ((ToolStripMenuItem)sender).ToolTipText.ToString();
@@ -2646,13 +2642,13 @@ namespace Elmetro.Di.Agent
             }
 
             //서버에서 업무 메뉴 받아오기
-            JsonResponse jsonobj2 = JsonConvert.DeserializeObject<JsonResponse>(Common.DynamicMenu);
+            JsonResponse jsonobj = JsonConvert.DeserializeObject<JsonResponse>(Common.DynamicMenu);
 
-            if (jsonobj2.Data != null)
+            if (jsonobj.Data != null)
             {
-                for (int i = 0; i < jsonobj2.LenOfData(); i++)
+                for (int i = 0; i < jsonobj.LenOfData(); i++)
                 {
-                    MasterDataJson r = jsonobj2.Data[i];
+                    MasterDataJson r = jsonobj.Data[i];
 
                     if (menuid == r.menuId) //업무 id 받아오기
                     {
@@ -2745,9 +2741,9 @@ namespace Elmetro.Di.Agent
                 }
             }
 
-            MainForm logForm = new MainForm(sys);
-            logForm.Show();
-            logForm.ActivateMainForm(1);
+            MainForm mainForm = new MainForm(sys);
+            mainForm.Show();
+            mainForm.ActivateMainForm(1);
         }
 
         private void checkRegistry()

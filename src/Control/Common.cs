@@ -814,10 +814,10 @@ namespace Elmetro.Di.Agent.Control
         }
 
         // 1.0.0.1 ==> 1.0.0.001
-        private string GetAssemblyVerSion(string AssemblyVersion)
+        private string GetAssemblyVersion(string assemblyVersion)
         {
-            char delemeter = '.';
-            string[] splitVersion = AssemblyVersion.Split(delemeter);
+            char delimiter = '.';
+            string[] splitVersion = assemblyVersion.Split(delimiter);
 
             return splitVersion[0] + "." + splitVersion[1] + "." + splitVersion[2] + "." + splitVersion[3].PadLeft(3, '0');         
         }
@@ -887,10 +887,10 @@ namespace Elmetro.Di.Agent.Control
                 newElem.SetAttribute("key", key);
                 newElem.SetAttribute("value", value);
 
-                XmlNode oldNode = doc.SelectSingleNode("//" + sectionName);
-                if (oldNode != null)
+                XmlNode sectionNode = doc.SelectSingleNode("//" + sectionName);
+                if (sectionNode != null)
                 {
-                    oldNode.AppendChild(newElem);
+                    sectionNode.AppendChild(newElem);
                 }
             }
             doc.Save(AppDomain.CurrentDomain.SetupInformation.ConfigurationFile);
@@ -977,10 +977,10 @@ namespace Elmetro.Di.Agent.Control
                 newElem.SetAttribute("key", key);
                 newElem.SetAttribute("value", value);
 
-                XmlNode oldNode = doc.SelectSingleNode("//" + sectionName);
-                if (oldNode != null)
+                XmlNode sectionNode = doc.SelectSingleNode("//" + sectionName);
+                if (sectionNode != null)
                 {
-                    oldNode.AppendChild(newElem);
+                    sectionNode.AppendChild(newElem);
                 }
             }
             doc.Save(confPath);
