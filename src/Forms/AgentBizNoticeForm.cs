@@ -180,19 +180,19 @@ namespace Elmetro.Di.Agent.Forms
 
                     gridViewRow.Cells[1].Value = row[1].ToString();
 
-                    DataRow[] dr2 = ConfigDataResponse.Select("FOM_REF_BIZ_TP_CD = '" + row[2].ToString() + "'");
+                    DataRow[] configRows = ConfigDataResponse.Select("FOM_REF_BIZ_TP_CD = '" + row[2].ToString() + "'");
 
-                    if (dr2.Length < 1)
+                    if (configRows.Length < 1)
                     {
                         gridViewRow.Cells[2].Value = row[2].ToString();
                     }
                     else if (row[3].ToString().Equals("8"))
                     {
-                        gridViewRow.Cells[2].Value = dr2[0]["ConfigurationName"]?.ToString() + "(자보)";
+                        gridViewRow.Cells[2].Value = configRows[0]["ConfigurationName"]?.ToString() + "(자보)";
                     }
                     else
                     {
-                        gridViewRow.Cells[2].Value = dr2[0]["ConfigurationName"];
+                        gridViewRow.Cells[2].Value = configRows[0]["ConfigurationName"];
                     }
 
                     gridViewRow.Cells[3].Value = row[3].ToString();
