@@ -148,7 +148,7 @@ namespace Elmetro.Di.Agent.Forms
                 trayIcon.GetEfomNtfcReqList("01", SYS);
             }
 
-            using (var dataUtil = new LogUtil(string.Format("Data Source={0}{1}", _currentPath, "\\data\\fhira.db; Version = 3;")))
+            using (var dataUtil = new LogUtil(string.Format("Data Source={0}\\data\\fhira.db; Version = 3;", _currentPath)))
             {
                 resultTable = dataUtil.SelectBizNotice(frDate, toDate, curPage, recordCountPerPage, fomRefBizTpCd, insupTpCd, _servertype, EncryptionUtil.DecryptStringFromBytes(GetValueBySectionNameAndKey("appSettings", "Ykiho")));
             }
